@@ -224,7 +224,7 @@ namespace PriveTor.App.WebPageClipper.Define
         /// 定義ファイルへ書き込み
         /// </summary>
         /// <param name="targetId">更新対象のID。nullなら全て</param>
-        public static void Save(int? targetId, bool isRemove = false)
+        public static void Save(int? targetId = null, bool isRemove = false)
         {
             lock (SyncRoot)
             {

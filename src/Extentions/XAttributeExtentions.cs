@@ -7,7 +7,7 @@ namespace PriveTor.App.WebPageClipper.Extentions
         /// <summary>
         /// Returns defaultValue when the attribute is missing.
         /// </summary>
-        public static string ValueOrDefault(this XAttribute attr, string defaultValue)
+        public static string ValueOrDefault(this XAttribute attr, string defaultValue = null)
         {
             return attr != null ? attr.Value : defaultValue;
         }

@@ -16,6 +16,26 @@ namespace SHDocVw
 		OLECMDEXECOPT_SHOWHELP = 3,
 	}
 
+	[TypeIdentifier("eab22ac0-30c1-11cf-a7eb-0000c05bae0b", "SHDocVw.OLECMDID")]
+	public enum OLECMDID
+	{
+		OLECMDID_OPTICAL_ZOOM = 63,
+	}
+
+	[ComImport]
+	[TypeIdentifier]
+	[Guid("EAB22AC1-30C1-11CF-A7EB-0000C05BAE0B")]
+	public interface IWebBrowser
+	{
+	}
+
+	[ComImport]
+	[TypeIdentifier]
+	[Guid("0002DF05-0000-0000-C000-000000000046")]
+	public interface IWebBrowserApp : IWebBrowser
+	{
+	}
+
 	/// <summary>
 	/// Only ExecWB is declared; its DispId and parameter marshalling must match the browser's COM
 	/// interface.
