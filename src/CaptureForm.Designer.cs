@@ -33,19 +33,21 @@ namespace PriveTor.App.WebPageClipper
             this.tsBtnBack = new System.Windows.Forms.ToolStripButton();
             this.tsBtnForward = new System.Windows.Forms.ToolStripButton();
             this.tsBtnHome = new System.Windows.Forms.ToolStripButton();
-            this.tsTxtUrl = new System.Windows.Forms.ToolStripTextBox();
-            this.tsBtnGo = new System.Windows.Forms.ToolStripButton();
             this.tsBtnCapture = new System.Windows.Forms.ToolStripButton();
             this.tsBtnRegist = new System.Windows.Forms.ToolStripButton();
             this.tsBtnCopy = new System.Windows.Forms.ToolStripButton();
             this.tsBtnClosePreview = new System.Windows.Forms.ToolStripButton();
             this.tsLblSelectGuide = new System.Windows.Forms.ToolStripLabel();
+            this.pnlAddress = new System.Windows.Forms.Panel();
+            this.txtUrl = new System.Windows.Forms.TextBox();
+            this.btnGo = new System.Windows.Forms.Button();
             this.pnlGuide = new System.Windows.Forms.Panel();
             this.lblGuide = new System.Windows.Forms.Label();
             this.btnCloseGuide = new System.Windows.Forms.Button();
             this.webBrowser = new PriveTor.App.WebPageClipper.ExtendedControls.WebBrowserEx();
             this.picCapture = new PriveTor.App.WebPageClipper.ExtendedControls.PictureBoxEx();
             this.toolStrip.SuspendLayout();
+            this.pnlAddress.SuspendLayout();
             this.pnlGuide.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.picCapture)).BeginInit();
             this.SuspendLayout();
@@ -57,8 +59,6 @@ namespace PriveTor.App.WebPageClipper
             this.tsBtnBack,
             this.tsBtnForward,
             this.tsBtnHome,
-            this.tsTxtUrl,
-            this.tsBtnGo,
             this.tsBtnCapture,
             this.tsBtnRegist,
             this.tsBtnCopy,
@@ -93,20 +93,6 @@ namespace PriveTor.App.WebPageClipper
             this.tsBtnHome.Size = new System.Drawing.Size(23, 22);
             this.tsBtnHome.Text = "ホーム";
             this.tsBtnHome.Click += new System.EventHandler(this.tsBtnHome_Click);
-            // 
-            // tsTxtUrl
-            // 
-            this.tsTxtUrl.Name = "tsTxtUrl";
-            this.tsTxtUrl.Size = new System.Drawing.Size(450, 25);
-            this.tsTxtUrl.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tsTxtUrl_KeyDown);
-            // 
-            // tsBtnGo
-            // 
-            this.tsBtnGo.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.tsBtnGo.Name = "tsBtnGo";
-            this.tsBtnGo.Size = new System.Drawing.Size(35, 22);
-            this.tsBtnGo.Text = "移動";
-            this.tsBtnGo.Click += new System.EventHandler(this.tsBtnGo_Click);
             // 
             // tsBtnCapture
             // 
@@ -146,16 +132,46 @@ namespace PriveTor.App.WebPageClipper
             this.tsLblSelectGuide.Size = new System.Drawing.Size(200, 22);
             this.tsLblSelectGuide.Text = "マウスのドラッグで範囲を選択してください";
             // 
+            // pnlAddress
+            // 
+            this.pnlAddress.Controls.Add(this.txtUrl);
+            this.pnlAddress.Controls.Add(this.btnGo);
+            this.pnlAddress.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlAddress.Location = new System.Drawing.Point(0, 25);
+            this.pnlAddress.Name = "pnlAddress";
+            this.pnlAddress.Size = new System.Drawing.Size(784, 23);
+            this.pnlAddress.TabIndex = 1;
+            // 
+            // txtUrl
+            // 
+            this.txtUrl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txtUrl.Location = new System.Drawing.Point(0, 0);
+            this.txtUrl.Name = "txtUrl";
+            this.txtUrl.Size = new System.Drawing.Size(734, 19);
+            this.txtUrl.TabIndex = 0;
+            this.txtUrl.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtUrl_KeyDown);
+            // 
+            // btnGo
+            // 
+            this.btnGo.Dock = System.Windows.Forms.DockStyle.Right;
+            this.btnGo.Location = new System.Drawing.Point(734, 0);
+            this.btnGo.Name = "btnGo";
+            this.btnGo.Size = new System.Drawing.Size(50, 23);
+            this.btnGo.TabIndex = 1;
+            this.btnGo.Text = "移動";
+            this.btnGo.UseVisualStyleBackColor = true;
+            this.btnGo.Click += new System.EventHandler(this.btnGo_Click);
+            // 
             // pnlGuide
             // 
             this.pnlGuide.BackColor = System.Drawing.Color.LightYellow;
             this.pnlGuide.Controls.Add(this.lblGuide);
             this.pnlGuide.Controls.Add(this.btnCloseGuide);
             this.pnlGuide.Dock = System.Windows.Forms.DockStyle.Top;
-            this.pnlGuide.Location = new System.Drawing.Point(0, 25);
+            this.pnlGuide.Location = new System.Drawing.Point(0, 48);
             this.pnlGuide.Name = "pnlGuide";
             this.pnlGuide.Size = new System.Drawing.Size(784, 60);
-            this.pnlGuide.TabIndex = 1;
+            this.pnlGuide.TabIndex = 2;
             // 
             // lblGuide
             // 
@@ -182,22 +198,22 @@ namespace PriveTor.App.WebPageClipper
             // webBrowser
             // 
             this.webBrowser.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.webBrowser.Location = new System.Drawing.Point(0, 85);
+            this.webBrowser.Location = new System.Drawing.Point(0, 108);
             this.webBrowser.MinimumSize = new System.Drawing.Size(20, 20);
             this.webBrowser.Name = "webBrowser";
             this.webBrowser.ScriptErrorsSuppressed = true;
-            this.webBrowser.Size = new System.Drawing.Size(784, 476);
-            this.webBrowser.TabIndex = 2;
+            this.webBrowser.Size = new System.Drawing.Size(784, 453);
+            this.webBrowser.TabIndex = 3;
             this.webBrowser.DocumentCompleted += new System.Windows.Forms.WebBrowserDocumentCompletedEventHandler(this.webBrowser_DocumentCompleted);
             // 
             // picCapture
             // 
             this.picCapture.Cursor = System.Windows.Forms.Cursors.Cross;
             this.picCapture.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.picCapture.Location = new System.Drawing.Point(0, 85);
+            this.picCapture.Location = new System.Drawing.Point(0, 108);
             this.picCapture.Name = "picCapture";
-            this.picCapture.Size = new System.Drawing.Size(784, 476);
-            this.picCapture.TabIndex = 3;
+            this.picCapture.Size = new System.Drawing.Size(784, 453);
+            this.picCapture.TabIndex = 4;
             this.picCapture.TabStop = false;
             this.picCapture.MouseDown += new System.Windows.Forms.MouseEventHandler(this.picCapture_MouseDown);
             this.picCapture.MouseMove += new System.Windows.Forms.MouseEventHandler(this.picCapture_MouseMove);
@@ -210,6 +226,7 @@ namespace PriveTor.App.WebPageClipper
             this.Controls.Add(this.picCapture);
             this.Controls.Add(this.webBrowser);
             this.Controls.Add(this.pnlGuide);
+            this.Controls.Add(this.pnlAddress);
             this.Controls.Add(this.toolStrip);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "CaptureForm";
@@ -217,6 +234,8 @@ namespace PriveTor.App.WebPageClipper
             this.Text = "キャプチャ";
             this.toolStrip.ResumeLayout(false);
             this.toolStrip.PerformLayout();
+            this.pnlAddress.ResumeLayout(false);
+            this.pnlAddress.PerformLayout();
             this.pnlGuide.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.picCapture)).EndInit();
             this.ResumeLayout(false);
@@ -230,13 +249,14 @@ namespace PriveTor.App.WebPageClipper
         private System.Windows.Forms.ToolStripButton tsBtnBack;
         private System.Windows.Forms.ToolStripButton tsBtnForward;
         private System.Windows.Forms.ToolStripButton tsBtnHome;
-        private System.Windows.Forms.ToolStripTextBox tsTxtUrl;
-        private System.Windows.Forms.ToolStripButton tsBtnGo;
         private System.Windows.Forms.ToolStripButton tsBtnCapture;
         private System.Windows.Forms.ToolStripButton tsBtnRegist;
         private System.Windows.Forms.ToolStripButton tsBtnCopy;
         private System.Windows.Forms.ToolStripButton tsBtnClosePreview;
         private System.Windows.Forms.ToolStripLabel tsLblSelectGuide;
+        private System.Windows.Forms.Panel pnlAddress;
+        private System.Windows.Forms.TextBox txtUrl;
+        private System.Windows.Forms.Button btnGo;
         private System.Windows.Forms.Panel pnlGuide;
         private System.Windows.Forms.Label lblGuide;
         private System.Windows.Forms.Button btnCloseGuide;

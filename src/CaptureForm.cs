@@ -29,14 +29,14 @@ namespace PriveTor.App.WebPageClipper
             SetPreviewMode(false);
             UpdateNavigationButtons();
 
-            tsTxtUrl.Text = startUrl;
+            txtUrl.Text = startUrl;
             webBrowser.Navigate(startUrl);
         }
 
         #region ブラウザ操作
         private void webBrowser_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
-            tsTxtUrl.Text = webBrowser.Url.ToString();
+            txtUrl.Text = webBrowser.Url.ToString();
             Text = _textResource.GetTextById("WindowTitle") + " - " + webBrowser.DocumentTitle;
             UpdateNavigationButtons();
         }
@@ -61,21 +61,21 @@ namespace PriveTor.App.WebPageClipper
 
         private void tsBtnHome_Click(object sender, EventArgs e)
         {
-            tsTxtUrl.Text = ApplicationSetting.CaptureStartUrl;
+            txtUrl.Text = ApplicationSetting.CaptureStartUrl;
             webBrowser.Navigate(ApplicationSetting.CaptureStartUrl);
         }
 
-        private void tsBtnGo_Click(object sender, EventArgs e)
+        private void btnGo_Click(object sender, EventArgs e)
         {
-            webBrowser.Navigate(tsTxtUrl.Text);
+            webBrowser.Navigate(txtUrl.Text);
         }
 
-        private void tsTxtUrl_KeyDown(object sender, KeyEventArgs e)
+        private void txtUrl_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Enter)
             {
                 e.SuppressKeyPress = true;
-                webBrowser.Navigate(tsTxtUrl.Text);
+                webBrowser.Navigate(txtUrl.Text);
             }
         }
 
@@ -105,8 +105,7 @@ namespace PriveTor.App.WebPageClipper
             tsBtnBack.Visible = !preview;
             tsBtnForward.Visible = !preview;
             tsBtnHome.Visible = !preview;
-            tsTxtUrl.Visible = !preview;
-            tsBtnGo.Visible = !preview;
+            pnlAddress.Enabled = !preview;
             tsBtnCapture.Visible = !preview;
             tsBtnRegist.Visible = preview;
             tsBtnCopy.Visible = preview;
@@ -181,7 +180,7 @@ namespace PriveTor.App.WebPageClipper
             tsBtnBack.ToolTipText = _textResource.GetTextById("tsBtnBack");
             tsBtnForward.ToolTipText = _textResource.GetTextById("tsBtnForward");
             tsBtnHome.ToolTipText = _textResource.GetTextById("tsBtnHome");
-            tsBtnGo.Text = _textResource.GetTextById("tsBtnGo");
+            btnGo.Text = _textResource.GetTextById("btnGo");
             tsBtnCapture.Text = _textResource.GetTextById("tsBtnCapture");
             tsBtnRegist.Text = _textResource.GetTextById("tsBtnRegist");
             tsBtnCopy.Text = _textResource.GetTextById("tsBtnCopy");
