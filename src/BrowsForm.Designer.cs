@@ -52,13 +52,13 @@ namespace PriveTor.App.WebPageClipper
             this.toolStrip.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             this.toolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsMoveLabel,
+            this.tsBtnClose,
             this.tsBtnBack,
             this.tsBtnForward,
             this.tsZoomInput,
             this.tsTopMost,
             this.tsBtnSetting,
             this.tsBtnRemove,
-            this.tsBtnClose,
             this.tsTitle});
             this.toolStrip.Location = new System.Drawing.Point(0, 0);
             this.toolStrip.Name = "toolStrip";
