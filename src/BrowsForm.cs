@@ -237,7 +237,8 @@ namespace PriveTor.App.WebPageClipper
             }
             SettingsController.Save(_setting.Id);
             ApplySetting();
-            AdjustPage();
+            // 読み込み直して、スクロール位置・スクリプト・表示倍率を新しい設定で反映する
+            webBrowser.Refresh();
         }
 
         private void tsBtnRemove_Click(object sender, EventArgs e)

@@ -3,8 +3,10 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
+using PriveTor.App.WebPageClipper.ApplicationManage;
 using PriveTor.App.WebPageClipper.Define;
 using PriveTor.App.WebPageClipper.Misc;
 using Xunit;
@@ -38,6 +40,8 @@ namespace PriveTor.App.WebPageClipper.Tests
         /// <summary>Reads settings from a new folder and loads the text resources in the language.</summary>
         public static void Start(string language = "en-US")
         {
+            BrowserWindowManager.BrowserWindowList.ForEach(w => w.CloseWindow());
+            BrowserWindowManager.BrowserWindowList.Clear();
             SettingsController.ReadDefine(NewFolder());
             ApplicationSetting.Language = language;
             TextResourceManager.Init(language);
@@ -73,6 +77,59 @@ namespace PriveTor.App.WebPageClipper.Tests
             var type = target as Type ?? target.GetType();
             var method = type.GetMethod(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
             return method.Invoke(target is Type ? null : target, args);
+        }
+
+        [DllImport("libX11.so.6")]
+        private static extern IntPtr XOpenDisplay(IntPtr name);
+        [DllImport("libX11.so.6")]
+        private static extern IntPtr XDefaultRootWindow(IntPtr display);
+        [DllImport("libX11.so.6")]
+        private static extern int XQueryTree(IntPtr display, IntPtr window, out IntPtr root, out IntPtr parent, out IntPtr children, out int count);
+        [DllImport("libX11.so.6")]
+        private static extern int XFetchName(IntPtr display, IntPtr window, out IntPtr name);
+        [DllImport("libX11.so.6")]
+        private static extern int XCloseDisplay(IntPtr display);
+
+        /// <summary>The title of the top-most shown window of those with one of the titles, asked of the X server.</summary>
+        public static string FrontMost(params string[] titles)
+        {
+            var display = XOpenDisplay(IntPtr.Zero);
+            try
+            {
+                IntPtr root, parent, children;
+                int count;
+                XQueryTree(display, XDefaultRootWindow(display), out root, out parent, out children, out count);
+                string front = null;
+                for (int i = 0; i < count; i++)
+                {
+                    IntPtr name;
+                    if (XFetchName(display, Marshal.ReadIntPtr(children, i * IntPtr.Size), out name) != 0 && titles.Contains(Marshal.PtrToStringAnsi(name)))
+                        front = Marshal.PtrToStringAnsi(name);
+                }
+                return front;
+            }
+            finally
+            {
+                XCloseDisplay(display);
+            }
+        }
+
+        /// <summary>
+        /// Acts once on the next shown form of the type, as a user would on a dialog that the
+        /// program opens and waits for.
+        /// </summary>
+        public static void WhenShown<T>(Action<T> act) where T : Form
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                timer.Dispose();
+                act(form);
+            };
+            timer.Start();
         }
 
         /// <summary>

@@ -49,15 +49,15 @@ namespace PriveTor.App.WebPageClipper.ApplicationManage
 
     public int ActivePosTop
     {
-      // Unlike the title and address, position assumes a window has been shown; before
-      // ShowNewWindow the form is null.
+      // Like the title and address, position falls back to the saved setting while no window
+      // exists, and a new value then only reaches the setting.
       get
       {
-        return _manageForm.Top;
+        return HasWindow ? _manageForm.Top : PageSetting.WindowPosition.Y;
       }
       set
       {
-        _manageForm.Top = value;
+        if (HasWindow) _manageForm.Top = value;
       }
     }
 
@@ -65,12 +65,17 @@ namespace PriveTor.App.WebPageClipper.ApplicationManage
     {
       get
       {
-        return _manageForm.Left;
+        return HasWindow ? _manageForm.Left : PageSetting.WindowPosition.X;
       }
       set
       {
-        _manageForm.Left = value;
+        if (HasWindow) _manageForm.Left = value;
       }
+    }
+
+    private bool HasWindow
+    {
+      get { return _manageForm != null && !_manageForm.IsDisposed; }
     }
 
     //------------------------------------------------------
