@@ -1,7 +1,10 @@
 #!/usr/bin/env bash
 # Starts the program here with the stand-ins of stubs/ (see README.md): builds everything, starts
 # Xvfb when no DISPLAY is given, trayer for the tray, the update server on 127.0.0.1:8765, and runs
-# the program under Mono with the browser engine and PrintWindow stand-ins.
+# the program under Mono with the browser engine and PrintWindow stand-ins. It runs from the test
+# build's folder, where the program, mono-webkit.dll with Jint and libUser32.so stand together with
+# the newest of the libraries they share (Jint needs a newer System.Runtime.CompilerServices.Unsafe
+# than the program's own folder holds).
 # The data folder is $XDG_CONFIG_HOME/WebPageClipper (default: .run/WebPageClipper in the checkout).
 set -e
 root=$(cd "$(dirname "$0")/.." && pwd)
@@ -15,12 +18,11 @@ if [ -z "$DISPLAY" ]; then
 fi
 pgrep -x trayer >/dev/null || trayer --edge top --align left --widthtype pixel --width 200 --heighttype pixel --height 32 >/dev/null 2>&1 &
 (cd stubs/update-server && exec python3 -m http.server --bind 127.0.0.1 8765 >/dev/null 2>&1) &
+trap "kill $! 2>/dev/null" EXIT
 
 export XDG_CONFIG_HOME=${XDG_CONFIG_HOME:-$root/.run}
 mkdir -p "$XDG_CONFIG_HOME/WebPageClipper"
 [ -f "$XDG_CONFIG_HOME/WebPageClipper/wpcex.xml" ] || cp stubs/update-server/wpcex.xml "$XDG_CONFIG_HOME/WebPageClipper/"
 
 export MONO_BROWSER_ENGINE=webkit
-export MONO_PATH=$root/stubs/mono-webkit/bin/Debug/net48
-export LD_LIBRARY_PATH=$root/stubs/user32/bin/Debug/net48
-exec mono src/bin/Debug/net48/WebPageClipper.exe
+mono tests/bin/Debug/net48/WebPageClipper.exe

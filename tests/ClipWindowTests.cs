@@ -15,9 +15,10 @@ namespace PriveTor.App.WebPageClipper.Tests
     public class ClipWindowTests
     {
         /// <summary>Registers a saved page and opens its clip window as the program does.</summary>
-        public static BrowsForm OpenClip(string title, Action<PageSetting> set = null)
+        public static BrowsForm OpenClip(string title, Action<PageSetting> set = null, bool start = true)
         {
-            TestEnv.Start();
+            if (start)
+                TestEnv.Start();
             var setting = SettingsController.CreateNewPageSettingInstance();
             setting.Url = TestEnv.Page(title);
             setting.Zoom = 100;
