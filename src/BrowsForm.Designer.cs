@@ -102,14 +102,14 @@ namespace PriveTor.App.WebPageClipper
             // 
             this.tsBtnSetting.HostingControl.Click += new System.EventHandler(this.tsBtnSetting_Click);
             this.tsBtnSetting.Name = "tsBtnSetting";
-            this.tsBtnSetting.Size = new System.Drawing.Size(45, 23);
+            this.tsBtnSetting.Size = new System.Drawing.Size(75, 23);
             this.tsBtnSetting.Text = "設定";
             // 
             // tsBtnRemove
             // 
             this.tsBtnRemove.HostingControl.Click += new System.EventHandler(this.tsBtnRemove_Click);
             this.tsBtnRemove.Name = "tsBtnRemove";
-            this.tsBtnRemove.Size = new System.Drawing.Size(45, 23);
+            this.tsBtnRemove.Size = new System.Drawing.Size(75, 23);
             this.tsBtnRemove.Text = "削除";
             // 
             // tsTitle
