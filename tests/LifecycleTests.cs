@@ -53,6 +53,8 @@ namespace PriveTor.App.WebPageClipper.Tests
             tray.notifyIcon.Visible = true;
 
             TestEnv.Call(tray, "tsItemExit_Click", tray, EventArgs.Empty);
+            // Takes the quit message that Exit posts, so that it ends no later test's dialog.
+            Application.DoEvents();
 
             Assert.False(tray.notifyIcon.Visible);
             Assert.True(clip.IsDisposed);

@@ -42,6 +42,8 @@ namespace PriveTor.App.WebPageClipper.Tests
         {
             BrowserWindowManager.BrowserWindowList.ForEach(w => w.CloseWindow());
             BrowserWindowManager.BrowserWindowList.Clear();
+            foreach (var form in Application.OpenForms.Cast<Form>().ToList())
+                form.Dispose();
             SettingsController.ReadDefine(NewFolder());
             ApplicationSetting.Language = language;
             TextResourceManager.Init(language);
@@ -123,7 +125,7 @@ namespace PriveTor.App.WebPageClipper.Tests
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                var form = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible);
                 if (form == null)
                     return;
                 timer.Dispose();
