@@ -16,6 +16,8 @@ namespace PriveTor.App.WebPageClipper.Tests
         public void ReadDefine_on_an_empty_folder_writes_a_define_that_reads_back_with_its_defaults()
         {
             var dir = TestEnv.NewFolder();
+            // A new define takes the double-click action held at that moment: at the program's start, the first one.
+            ApplicationSetting.DoubleClickAction = default(TrayAction);
 
             Assert.False(SettingsController.ReadDefine(dir));
 
