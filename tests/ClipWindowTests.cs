@@ -71,6 +71,15 @@ namespace PriveTor.App.WebPageClipper.Tests
             Assert.True(strip.Visible);
 
             ApplicationSetting.IsMenuShowOnMouseOver = false;
+            // Another window (the settings dialog in a run) takes the keyboard focus; a press on
+            // the page gives it back to the browser, so that Alt reaches it.
+            using (var other = new Form())
+            {
+                other.Show();
+                TestEnv.PumpUntil(() => !browser.Focused);
+            }
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(browser, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+            Assert.True(browser.Focused);
             var altKey = new object[] { Message.Create(browser.Handle, 0x0104, IntPtr.Zero, IntPtr.Zero), Keys.Alt };
             Assert.True((bool)TestEnv.Call(browser, "ProcessCmdKey", altKey));
             Assert.False(strip.Visible);

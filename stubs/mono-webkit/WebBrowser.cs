@@ -1,8 +1,8 @@
 // Stand-in for the browser engine that Mono's WebBrowser control loads when
 // MONO_BROWSER_ENGINE=webkit (Mono.WebKit.WebBrowser in the assembly "mono-webkit").
 // It fetches http, https and file pages with WebClient, keeps a history, parses the HTML into a
-// plain tree (Dom.cs), runs scripts with Jint (Script.cs) and draws nothing. Members that nothing
-// calls throw NotSupportedException.
+// plain tree (Dom.cs), runs scripts with Jint (Script.cs), gives the control the keyboard focus when
+// the page is pressed, and draws nothing. Members that nothing calls throw NotSupportedException.
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -61,6 +61,8 @@ namespace Mono.WebKit
             _document = new Document(this, "about:blank", string.Empty);
             // Mouse moves over the control are passed on as the document's MouseMove.
             _control.MouseMove += (s, e) => _document.RaiseMouseMove();
+            // A press on the page gives the control the keyboard focus, as a browser engine does.
+            _control.MouseDown += (s, e) => _control.Focus();
             return true;
         }
 
