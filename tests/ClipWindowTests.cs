@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using PriveTor.App.WebPageClipper.ApplicationManage;
 using PriveTor.App.WebPageClipper.Define;
@@ -67,7 +66,7 @@ namespace PriveTor.App.WebPageClipper.Tests
             strip.Visible = false;
 
             ApplicationSetting.IsMenuShowOnMouseOver = true;
-            typeof(Control).GetMethod("OnMouseMove", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(browser, new object[] { new MouseEventArgs(MouseButtons.None, 0, 5, 5, 0) });
+            TestEnv.Call(browser, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 5, 5, 0));
             Assert.True(strip.Visible);
 
             ApplicationSetting.IsMenuShowOnMouseOver = false;
@@ -78,7 +77,7 @@ namespace PriveTor.App.WebPageClipper.Tests
                 other.Show();
                 TestEnv.PumpUntil(() => !browser.Focused);
             }
-            typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(browser, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+            TestEnv.Call(browser, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
             Assert.True(browser.Focused);
             var altKey = new object[] { Message.Create(browser.Handle, 0x0104, IntPtr.Zero, IntPtr.Zero), Keys.Alt };
             Assert.True((bool)TestEnv.Call(browser, "ProcessCmdKey", altKey));
