@@ -47,7 +47,7 @@ namespace PriveTor.App.WebPageClipper
                 // Setting SelectedItem raises SelectedIndexChanged synchronously, which fills
                 // cmbFunctions, so the function lookup below must come after this line.
                 this.lstJsFiles.SelectedItem = selectedKv;
-                var selctedFnc = this.cmbFunctions.Items.OfType<string>().SingleOrDefault(s => s == this._defaultFunction);
+                var selctedFnc = this.cmbFunctions.Items.OfType<string>().FirstOrDefault(s => s == this._defaultFunction);
                 if (selctedFnc != null)
                 {
                     this.cmbFunctions.SelectedItem = selctedFnc;
@@ -103,8 +103,9 @@ namespace PriveTor.App.WebPageClipper
             // Matches only declarations with an empty parameter list, e.g. "function init()" or
             // "function init ( )", but not "function load(url)". The character class is one
             // character other than '/', not the sequence "//", so it just needs some non-slash
-            // character before "function".
-            var matches = Regex.Matches(source, @"[^//]\s*function\s+(?<fnc>\S+)\s*\(\s*\)",
+            // character before "function"; a declaration with "//" before it on its line is
+            // commented out and is not listed.
+            var matches = Regex.Matches(source, @"[^//]\s*(?<!//[^\n]*)function\s+(?<fnc>\S+)\s*\(\s*\)",
                 RegexOptions.IgnoreCase | RegexOptions.Multiline | RegexOptions.Singleline);
             var functions = new List<string>();
             foreach (Match m in matches)

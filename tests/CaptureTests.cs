@@ -87,6 +87,12 @@ namespace PriveTor.App.WebPageClipper.Tests
             TestEnv.Field<ToolStripButton>(form, "tsBtnCopy").PerformClick();
 
             Assert.True(Clipboard.ContainsImage());
+
+            // A selection no wider than its two border lines holds no image to copy.
+            Drag(form, new Point(10, 10), new Point(13, 40));
+            Clipboard.Clear();
+            TestEnv.Field<ToolStripButton>(form, "tsBtnCopy").PerformClick();
+            Assert.False(Clipboard.ContainsImage());
             form.Close();
         }
     }

@@ -98,13 +98,13 @@ namespace PriveTor.App.WebPageClipper.Tests
             TestEnv.Start();
             Directory.CreateDirectory(EnvInfoEntity.JavaScriptDirectory);
             var file = Path.Combine(EnvInfoEntity.JavaScriptDirectory, "rules.js");
-            File.WriteAllText(file, "function first() {}\nfunction withArgument(x) {}\nvar f = function() {};\nfunction  last ( ) {}\n");
+            File.WriteAllText(file, "function first() {}\nfunction withArgument(x) {}\nvar f = function() {};\n// function old()\nfunction  last ( ) {}\nfunction last() {}\n");
 
             var form = new JavaScriptManageForm(file, "last");
             form.Show();
 
             var functions = TestEnv.Field<ComboBox>(form, "cmbFunctions");
-            Assert.Equal(new object[] { "first", "last" }, functions.Items.Cast<object>());
+            Assert.Equal(new object[] { "first", "last", "last" }, functions.Items.Cast<object>());
             Assert.Equal("last", functions.SelectedItem);
             form.Close();
         }

@@ -14,7 +14,7 @@ namespace PriveTor.App.WebPageClipper.Tests
 {
     public class UpdateTests
     {
-        private const string HardCoded = "<InvalidUrl>http://updates.example/wpc/updateinfo/versioninfo.php</InvalidUrl><InvalidUrl>http://downloads.example/webpageclipper/wpclatestversion.xml</InvalidUrl>";
+        private const string HardCoded = "<InvalidUrl>https://updates.example/wpc/updateinfo/versioninfo.php</InvalidUrl><InvalidUrl>https://downloads.example/webpageclipper/wpclatestversion.xml</InvalidUrl>";
 
         /// <summary>Serves one version information file on loopback and counts the requests.</summary>
         private sealed class UpdateServer : IDisposable
@@ -85,6 +85,17 @@ namespace PriveTor.App.WebPageClipper.Tests
                 TestEnv.Field<Button>(notice, "btnOk").PerformClick();
                 Assert.Contains("<CheckLatestVersion>false</CheckLatestVersion>", ClipWindowTests.Define());
                 tray.Dispose();
+            }
+        }
+
+        [Fact]
+        public void Versions_are_compared_by_number()
+        {
+            using (var server = new UpdateServer("1.2.10"))
+            {
+                server.Name();
+
+                Assert.Equal("1.2.10", new UpdateChecker().GetNewVersionInfo().Version);
             }
         }
 

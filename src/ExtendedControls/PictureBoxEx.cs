@@ -44,7 +44,7 @@ namespace PriveTor.App.WebPageClipper.ExtendedControls
         }
         public void CopySelectedImageToClipboard()
         {
-            if (SelectedRectangle.Width < 1 || SelectedRectangle.Height < 1)
+            if (SelectedRectangle.Width <= RECT_LINE_EDGE_THICK * 2 || SelectedRectangle.Height <= RECT_LINE_EDGE_THICK * 2)
                 return;
 
             Bitmap src = new Bitmap(this.Image);

@@ -40,7 +40,7 @@ namespace PriveTor.App.WebPageClipper.Misc.UpdateCheck
 
                 UpdateCheckUrlInfo.WriteToFile();
 
-                if (currentVersion.CompareTo(result.Version) < 0)
+                if (new Version(currentVersion).CompareTo(new Version(result.Version)) < 0)
                     return result;
                 else
                     return null;
@@ -57,11 +57,11 @@ namespace PriveTor.App.WebPageClipper.Misc.UpdateCheck
             List<Tuple<string, NetworkCredential>> urlContainer = new List<Tuple<string, NetworkCredential>>();
             urlContainer.Add(
                 new Tuple<string, NetworkCredential>(
-                    @"http://updates.example/wpc/updateinfo/versioninfo.php",
+                    @"https://updates.example/wpc/updateinfo/versioninfo.php",
                     new NetworkCredential("<update-check-user>", "<update-check-password>")));
             urlContainer.Add(
                 new Tuple<string , NetworkCredential>(
-                    @"http://downloads.example/webpageclipper/wpclatestversion.xml",
+                    @"https://downloads.example/webpageclipper/wpclatestversion.xml",
                     null));
             if (UpdateCheckUrlInfo.ValidUrls != null)
             {
