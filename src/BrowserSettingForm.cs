@@ -131,14 +131,16 @@ namespace PriveTor.App.WebPageClipper
 
         private void btnShowJsManageForm_Click(object sender, EventArgs e)
         {
-            var form = new JavaScriptManageForm(txtJsFile.Text, txtJsFunction.Text);
-            var result = form.ShowDialog(this);
-            // A cancelled pick leaves the current script choice untouched.
-            if (result == DialogResult.Cancel) {
-                return;
+            using (var form = new JavaScriptManageForm(txtJsFile.Text, txtJsFunction.Text))
+            {
+                var result = form.ShowDialog(this);
+                // A cancelled pick leaves the current script choice untouched.
+                if (result == DialogResult.Cancel) {
+                    return;
+                }
+                txtJsFile.Text = form.SelectedFile;
+                txtJsFunction.Text = form.SelectedFunction;
             }
-            txtJsFile.Text = form.SelectedFile;
-            txtJsFunction.Text = form.SelectedFunction;
         }
 
         private void btnJsClear_Click(object sender, EventArgs e)

@@ -211,8 +211,10 @@ namespace PriveTor.App.WebPageClipper
 
         private void tsItemAppSetting_Click(object sender, EventArgs e)
         {
-            AppSettingForm appSettingForm = new AppSettingForm();
-            appSettingForm.ShowDialog(this);
+            using (AppSettingForm appSettingForm = new AppSettingForm())
+            {
+                appSettingForm.ShowDialog(this);
+            }
         }
 
         private void tsItemAllWindowToTop_Click(object sender, EventArgs e)

@@ -49,7 +49,9 @@ namespace PriveTor.App.WebPageClipper.ApplicationManage
             // not all start at once.
             var rnd = new Random();
             Parallel.ForEach(BrowserWindowList, (browserWindow) => {
-                Thread.Sleep(3000 + (rnd.Next(4) * 1000)); // 3.x秒だけ待たせると、その間に電源のほうを復帰させる
+                int wait;
+                lock (rnd) { wait = rnd.Next(4); } // Random is not thread-safe
+                Thread.Sleep(3000 + (wait * 1000)); // 3.x秒だけ待たせると、その間に電源のほうを復帰させる
                 browserWindow.NotifyResumeFromSleep();
             });
         }

@@ -53,6 +53,7 @@ namespace PriveTor.App.WebPageClipper.ExtendedControls
                 SelectedRectangle.X + RECT_LINE_EDGE_THICK, SelectedRectangle.Y + RECT_LINE_EDGE_THICK,
                 SelectedRectangle.Width - RECT_LINE_EDGE_THICK * 2, SelectedRectangle.Height - RECT_LINE_EDGE_THICK * 2),
                 src.PixelFormat);
+            src.Dispose();
             Clipboard.SetImage(bmp);
         }
 

@@ -24,9 +24,10 @@ namespace PriveTor.App.WebPageClipper.ExtendedControls
         public WebBrowserEx()
         {
             // The mouse-move handler needs a loaded document, so it is attached once loading
-            // completes.
+            // completes; a page with frames completes several times, so it is taken off first.
             DocumentCompleted += (o, e) =>
             {
+                Document.MouseMove -= new HtmlElementEventHandler(InternalMouseMove);
                 Document.MouseMove += new HtmlElementEventHandler(InternalMouseMove);
             };
         }
