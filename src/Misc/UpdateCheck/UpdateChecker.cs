@@ -17,8 +17,6 @@ namespace PriveTor.App.WebPageClipper.Misc.UpdateCheck
 
             try
             {
-                string currentVersion = "1.2.4";
-
                 UpdateCheckUrlInfo.ReadFromFile();
 
                 //XMLダウンロード
@@ -40,7 +38,7 @@ namespace PriveTor.App.WebPageClipper.Misc.UpdateCheck
 
                 UpdateCheckUrlInfo.WriteToFile();
 
-                if (new Version(currentVersion).CompareTo(new Version(result.Version)) < 0)
+                if (new Version(Program.CURRENT_VERSION).CompareTo(new Version(result.Version)) < 0)
                     return result;
                 else
                     return null;
