@@ -149,22 +149,19 @@ namespace PriveTor.App.WebPageClipper
 
                     try
                     {
-                        HtmlDocument htmlDoc = null;
-                        // The document and its elements are read through Invoke because WebBrowser
-                        // members must be accessed on the UI thread, while this lambda runs on a
-                        // thread-pool thread.
+                        // The document and its elements are read, and the text box is set, through
+                        // Invoke because controls must be accessed on the UI thread, while this
+                        // lambda runs on a thread-pool thread.
                         this.browser.Invoke(new Action(() =>
                         {
-                            htmlDoc = this.browser.Document;
-
-                            foreach (HtmlElement doc in htmlDoc.All)
+                            foreach (HtmlElement element in this.browser.Document.All)
                             {
                                 // Only the element whose text begins with UA_PREFIX is used, and the
                                 // prefix is cut off, so "UA:Mozilla/5.0 ..." shows as "Mozilla/5.0
                                 // ...".
-                                if (doc.InnerText.StartsWith(UA_PREFIX))
+                                if (element.InnerText.StartsWith(UA_PREFIX))
                                 {
-                                    this.txtUa.Invoke(new Action(() => { this.txtUa.Text = doc.InnerText.Substring(UA_PREFIX.Length); }));
+                                    this.txtUa.Text = element.InnerText.Substring(UA_PREFIX.Length);
                                     break;
                                 }
                             }

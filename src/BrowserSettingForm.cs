@@ -49,7 +49,7 @@ namespace PriveTor.App.WebPageClipper
             }
             // Zero delay means the delay is off; the value is still loaded so unchecking and
             // rechecking keeps it.
-            chkScrollDelay.Checked = setting.ScrollDelayMilliSec == 0 ? false : true;
+            chkScrollDelay.Checked = setting.ScrollDelayMilliSec != 0;
             numScrollDelayMs.Value = setting.ScrollDelayMilliSec;
 
             _setting = setting;

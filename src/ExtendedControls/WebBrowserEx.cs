@@ -91,8 +91,7 @@ namespace PriveTor.App.WebPageClipper.ExtendedControls
             // with wParam carrying the child's mouse message.
             if (m.Msg == Messages.WM_PARENTNOTIFY)
             {
-                var wParam = m.WParam;
-                if (wParam.ToInt32() == Messages.WM_LBUTTONDOWN)
+                if (m.WParam.ToInt32() == Messages.WM_LBUTTONDOWN)
                 {
                     if (MouseClicking != null)
                     {
