@@ -20,12 +20,12 @@ namespace PriveTor.App.WebPageClipper
         /// </summary>
         private Point _dragStart;
 
-        public CaptureForm(string startUrl, bool showGuidMessage)
+        public CaptureForm(string startUrl, bool showGuideMessage)
         {
             InitializeComponent();
             SetupFormByCulture();
 
-            pnlGuide.Visible = showGuidMessage;
+            pnlGuide.Visible = showGuideMessage;
             SetPreviewMode(false);
             UpdateNavigationButtons();
 

@@ -94,12 +94,12 @@ namespace PriveTor.App.WebPageClipper.ApplicationManage
         /// 取込ウィンドウを表示します
         /// </summary>
         /// <param name="startUrl">初期表示するURL</param>
-        /// <param name="showGuidMessage">ガイドメッセージを表示するかどうか</param>
-        public static void ShowCaptureForm(string startUrl, bool showGuidMessage = false)
+        /// <param name="showGuideMessage">ガイドメッセージを表示するかどうか</param>
+        public static void ShowCaptureForm(string startUrl, bool showGuideMessage = false)
         {
             if (_capForm == null || _capForm.IsDisposed)
             {
-                _capForm = new CaptureForm(startUrl, showGuidMessage);
+                _capForm = new CaptureForm(startUrl, showGuideMessage);
                 _capForm.TopMost = true;
                 _capForm.Show();
                 _capForm.BringToFront();
@@ -129,10 +129,9 @@ namespace PriveTor.App.WebPageClipper.ApplicationManage
                 if (fi.Length > (1024 * 1024))
                     File.Delete(file);
 
-                File.AppendAllText(file, string.Concat(
+                File.AppendAllText(file,
                         "[" + DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss.fff") + "] " + msg +
-                        Environment.NewLine
-                        ));
+                        Environment.NewLine);
             }
         }
 
