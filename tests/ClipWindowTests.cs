@@ -96,7 +96,7 @@ namespace PriveTor.App.WebPageClipper.Tests
             TestEnv.Call(label, "pictureBox1_MouseMove", label, new MouseEventArgs(MouseButtons.Left, 0, 22, 12, 0));
             Assert.Contains("<Position x=\"220\" y=\"160\" />", Define());
 
-            // The engine here refuses zoom (see PLAN.md): the value is kept and the call is made.
+            // The engine here refuses zoom (see README.md): the value is kept and the call is made.
             Assert.Throws<NotSupportedException>(() => TestEnv.Field<ToolStripZoomInput>(form, "tsZoomInput").HostingControl.Value = 150);
             Assert.Contains("zoom=\"150\"", Define());
 
