@@ -145,7 +145,15 @@ namespace PriveTor.App.WebPageClipper
         private void scrollDelayTimer_Tick(object sender, EventArgs e)
         {
             scrollDelayTimer.Stop();
-            AdjustPage();
+            try
+            {
+                AdjustPage();
+            }
+            catch (Exception ex)
+            {
+                // タイマーの例外もアプリケーションのエラーハンドラに渡す
+                Application.OnThreadException(ex);
+            }
         }
 
         private void reloadTimer_Tick(object sender, EventArgs e)

@@ -58,6 +58,31 @@ namespace PriveTor.App.WebPageClipper.Tests
         }
 
         [Fact]
+        public void After_the_scroll_delay_the_page_is_scrolled_and_its_script_runs_and_the_zoom_refusal_reaches_the_error_handler()
+        {
+            var script = Path.Combine(TestEnv.NewFolder(), "mark.js");
+            File.WriteAllText(script, "function mark() { document.title = \"[mark] \" + document.title; }");
+            Exception handled = null;
+            System.Threading.ThreadExceptionEventHandler handler = (s, e) => handled = e.Exception;
+            Application.ThreadException += handler;
+            try
+            {
+                var form = OpenClip("delayed", s => { s.ScrollDelayMilliSec = 300; s.JavaScriptFile = script; s.JavaScriptFunction = "mark"; });
+
+                TestEnv.PumpUntil(() => handled != null);
+                Assert.IsType<NotSupportedException>(handled);
+                Assert.Equal("[mark] delayed", form.Text);
+                var root = TestEnv.Field<WebBrowserEx>(form, "webBrowser").Document.GetElementsByTagName("HTML")[0];
+                Assert.Equal(new Point(5, 30), new Point(root.ScrollLeft, root.ScrollTop));
+                form.Close();
+            }
+            finally
+            {
+                Application.ThreadException -= handler;
+            }
+        }
+
+        [Fact]
         public void Tool_strip_shows_on_mouse_over_and_toggles_with_alt_otherwise()
         {
             var form = OpenClip("menu");
